@@ -14,7 +14,7 @@ namespace FinalInstallListCustomAction
 
             var features = session.Features.ToList();
 
-            // Ordinal-culture-sensitive sort by feature name, so the summary lists features in a
+            // Culture-sensitive sort by feature name, so the summary lists features in a
             // stable alphabetical order regardless of how the session enumerates them.
             features.Sort((feature1, feature2) => feature1.Name.CompareTo(feature2.Name));
 
